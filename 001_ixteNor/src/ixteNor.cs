@@ -87,17 +87,17 @@ namespace ixteNor {
         }
     }
     /// <summary>
-    /// These generated enum names come straight from the type library; renaming them breaks
-    /// matching with signatures that use them.
+    /// These enums carry the type library's typedef names, the names that the converter's
+    /// signatures and the code written against it use.
     /// </summary>
-    public enum __MIDL___MIDL_itf_ixteNorSDK_0000_0001 {
+    public enum ImageFileType {
         IFT_WMF = 0x0,
         IFT_PNG = 0x1,
         IFT_JPG = 0x2,
         IFT_BMP = 0x3,
     }
 
-    public enum __MIDL___MIDL_itf_ixteNorSDK_0000_0002 {
+    public enum ConversionMode {
         CM_FLASH_PRESENTATION = 0x0,
         CM_FLASH_SLIDES = 0x1,
         CM_FLASH_SLIDES_WITH_PLAYER = 0x2,
@@ -106,7 +106,7 @@ namespace ixteNor {
     /// <summary>
     /// Same values as AudioBitrate, so casting between the two keeps the bitrate.
     /// </summary>
-    public enum __MIDL___MIDL_itf_ixteNorSDK_0000_0003 {
+    public enum AudioBitrateEnum {
         AB_ORIGINAL = 0x0,
         AB_8 = 0x8,
         AB_16 = 0x10,
@@ -127,12 +127,12 @@ namespace ixteNor {
         AB_320 = 0x140,
     }
 
-    public enum __MIDL___MIDL_itf_ixteNorSDK_0000_0004 {
+    public enum OutputMode {
         OM_SOLID = 0x0,
         OM_SEPARATE = 0x1,
     }
 
-    public enum __MIDL___MIDL_itf_ixteNorSDK_0000_0005 {
+    public enum MouseClickAdvanceType {
         MCAT_NEXT_SLIDE = 0x0,
         MCAT_NEXT_STEP = 0x1,
     }

@@ -25,7 +25,7 @@ namespace velneza
 				converter.GenerateFlash(
 					args[1],
 					args.Length > 2 ? args[2] : "",
-					OutputMode.omOneFilePerSlide,
+					OutputMode.OM_SEPARATE,
 					"", "");
 				
 				// Close PowerPoint presentation

@@ -18,7 +18,7 @@ namespace velneza {
                 // GenerateFlash takes a folder and a file name separately, so the output path is
                 // split here; a bare file name yields the current directory's full path from
                 // FileInfo.
-                converter.GenerateFlash(outputFile.DirectoryName, outputFile.Name, OutputMode.Static, "NavigationPanel", "");
+                converter.GenerateFlash(outputFile.DirectoryName, outputFile.Name, OutputMode.OM_SOLID, "NavigationPanel", "");
                 converter.ClosePresentation();
             } catch (Exception) {
                 // Only the converter's own error text is printed; the caught exception's message

@@ -7,6 +7,7 @@ namespace TelriZa.IxteNor.ServerDemo
         /// </summary>
         public static string NONE_SKIN_ID = "nullskin";
         public static int MAX_SIZE = 2000;
+        public static int MAX_FRAME_RATE = 100;
         public static int MAX_SFW_VERSION = 9;
         public static int SLIDE_INDEX_LENGTH = 3;
         /// <summary>
@@ -79,7 +80,7 @@ namespace TelriZa.IxteNor.ServerDemo
             /// time does not update this text.
             /// </summary>
             public static string ERROR_INVALID_DIMENSION = "An integer between 1 and " + MAX_SIZE + " is required. ";
-            public static string ERROR_INVALID_FRAMERATE = "An integer between 1 and 000 is required. ";
+            public static string ERROR_INVALID_FRAMERATE = "An integer between 1 and " + MAX_FRAME_RATE + " is required. ";
 
             public static string ERROR_PLAY_AUDIO = "Error during playing file";
             public static string SDK_IS_NON_INSTALLED = "ixteNor SDK is not installed properly. Please reinstall it.";

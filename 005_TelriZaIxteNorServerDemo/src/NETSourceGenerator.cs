@@ -99,7 +99,7 @@ namespace TelriZa.IxteNor.ServerDemo
 
             // Progress handlers are wired only for a conversion. Scan and thumbnail samples never
             // get them, even when eventHandling is true.
-            if (eventHandling && _processType == ProcessType.Convert)
+            if (eventHandling && _processType == ProcessType.Conversion)
             {
                 SubcribeForEvents();
                 AddBlankLine();
@@ -421,7 +421,7 @@ namespace TelriZa.IxteNor.ServerDemo
 
         /// <summary>
         /// Keys are emitted in dictionary enumeration order. Only non-default keys that target .NET
-        /// source and are owned by the presentation are included, and only for a conversion.
+        /// source and are owned by the conversion are included, and only for a conversion.
         /// core_plugins is left out here because it is handled by the plugin loop below.
         /// </summary>
         private void SetupParameters()
@@ -432,8 +432,8 @@ namespace TelriZa.IxteNor.ServerDemo
             {
                 if (!item.Value.IsDefault &&
                     (item.Value.SourceTarget & Source.NetSource) == Source.NetSource &&
-                    this._processType == ProcessType.Convert &&
-                    item.Value.KeyOwner == KeyOwner.Presentation && 
+                    this._processType == ProcessType.Conversion &&
+                    item.Value.KeyOwner == KeyOwner.Conversion && 
                     item.Key != KeyName.core_plugins)
                 {
                     // For keys_file, the property is emitted as a method call with the key's
@@ -460,7 +460,7 @@ namespace TelriZa.IxteNor.ServerDemo
             
 
             // add core plugins for AS3 and JS connectors
-            if (  _processType == ProcessType.Convert  )
+            if (  _processType == ProcessType.Conversion  )
             {
                 // Each parsed plugin name becomes one AddBuiltInPlugin call, in list order.
                 PluginsList plugins = new PluginsList();

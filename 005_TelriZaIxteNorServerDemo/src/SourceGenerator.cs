@@ -407,9 +407,9 @@ namespace TelriZa.IxteNor.ServerDemo
 
             // The original bitrate is written as the literal "original". Every other bitrate is
             // written as its numeric enum value.
-            if (CurrentConverter.Settings.Media.AudioBitrate == ixteNor.AudioBitrateEnum.baOriginal)
+            if (CurrentConverter.Settings.Media.AudioBitrate == ixteNor.AudioBitrateEnum.AB_ORIGINAL)
             {
-                SetValue(KeyName.audio_bitrate, "original", ixteNor.AudioBitrateEnum.baOriginal, "AudioBitrateEnum");
+                SetValue(KeyName.audio_bitrate, "original", ixteNor.AudioBitrateEnum.AB_ORIGINAL, "AudioBitrateEnum");
             }
             else
             {
@@ -739,10 +739,10 @@ namespace TelriZa.IxteNor.ServerDemo
             string advanceType = "";
             switch (mouseClickAdvanceType)
             {
-                case ixteNor.MouseClickAdvanceType.mcatSLide:
+                case ixteNor.MouseClickAdvanceType.MCAT_NEXT_SLIDE:
                     advanceType = "slide";
                     break;
-                case ixteNor.MouseClickAdvanceType.mcatAnimation:
+                case ixteNor.MouseClickAdvanceType.MCAT_NEXT_STEP:
                     advanceType = "step";
                     break;
             }
@@ -1014,7 +1014,7 @@ namespace TelriZa.IxteNor.ServerDemo
                 "Set watermark url");
             Keys[KeyName.wm_target] = new ConversionKey("wtg", "watermark-target", "Settings.Protection.Watermark.Target", Source.NetFile,
                 "Set watermark url");
-            Keys[KeyName.pass] = new ConversionKey("pass", "password", "Settings.Protection.Password", Source.NetFile, "Set protection password");
+            Keys[KeyName.pass] = new ConversionKey("pass", "password", "Settings.Protection.PasswordSettings.Password", Source.NetFile, "Set protection password");
             Keys[KeyName.allowed_domain] = new ConversionKey("ad", "allowed-domain", "Settings.Protection.AllowDomain", Source.NetFile,
                 "A domain name allowed for interaction via ActionScript");
             Keys[KeyName.restricted_domain] = new ConversionKey("rd", "restricted-domain", "Settings.Protection.RestrictedDomain", Source.NetFile,

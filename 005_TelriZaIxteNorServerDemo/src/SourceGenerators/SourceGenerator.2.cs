@@ -146,14 +146,19 @@ namespace TelriZa.IxteNor.ServerDemo.SourceGenerators
         Thumbnails,
         Scan
     }
+}
 
+namespace TelriZa.IxteNor.ServerDemo
+{
     /// <summary>
-    /// Kind of output to generate: nothing, a command line, or .NET source.
+    /// Kind of output to generate: nothing, a command line, .NET source, or both (NetFile).
     /// </summary>
+    [System.Flags]
     public enum Source
     {
         None,
         CommandLine,
         NetSource,
+        NetFile = CommandLine | NetSource,
     }
 }

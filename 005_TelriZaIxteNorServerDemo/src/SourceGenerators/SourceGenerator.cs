@@ -13,18 +13,6 @@ using TelriZa.IxteNor.ServerDemo.Forms;
 
 namespace TelriZa.IxteNor.ServerDemo.SourceGenerators
 {
-    #region KeyOwner enum
-    /// <summary>
-    /// Tells which SDK object a conversion key's property belongs to: the converter or the opened
-    /// presentation.
-    /// </summary>
-    public enum KeyOwner
-    {
-        PresentationConverter,
-        Presentation
-    }
-    #endregion
-
     #region ConversionKey class
     public class ConversionKey
     {
