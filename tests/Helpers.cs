@@ -95,6 +95,14 @@ namespace Tests
             Get<RadioButton>(name).Checked = true;
         }
 
+        /// <summary>
+        /// Shows a settings tab, as a button acts only when it is shown.
+        /// </summary>
+        public void Tab(string name)
+        {
+            Get<TabControl>("tabControl").SelectedTab = Get<TabPage>(name);
+        }
+
         public void Click(string name)
         {
             Get<Button>(name).PerformClick();
