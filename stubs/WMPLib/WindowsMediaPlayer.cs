@@ -71,10 +71,5 @@ namespace WMPLib
         {
             _modes[mode] = value;
         }
-
-        public bool getMode(string mode)
-        {
-            return _modes.ContainsKey(mode) && _modes[mode];
-        }
     }
 }

@@ -2,7 +2,6 @@
 // for its slide count, size and title; slide images and thumbnails are blank images of the asked
 // size and format.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -106,7 +105,7 @@ namespace ixteNor {
     /// <summary>
     /// The slides, numbered from 1.
     /// </summary>
-    public class Slides : IEnumerable {
+    public class Slides {
         private List<Slide> _slides = new List<Slide>();
 
         internal Slides(int count) {
@@ -120,10 +119,6 @@ namespace ixteNor {
 
         public Slide this[int number] {
             get { return _slides[number - 1]; }
-        }
-
-        public IEnumerator GetEnumerator() {
-            return _slides.GetEnumerator();
         }
 
         /// <summary>
@@ -180,7 +175,7 @@ namespace ixteNor {
     /// <summary>
     /// The external resources, numbered from 1.
     /// </summary>
-    public class ExternalResources : IEnumerable {
+    public class ExternalResources {
         private List<ExternalResource> _resources = new List<ExternalResource>();
 
         internal void Add(ExternalResource resource) {
@@ -193,10 +188,6 @@ namespace ixteNor {
 
         public ExternalResource this[int number] {
             get { return _resources[number - 1]; }
-        }
-
-        public IEnumerator GetEnumerator() {
-            return _resources.GetEnumerator();
         }
     }
 

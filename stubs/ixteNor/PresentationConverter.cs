@@ -272,10 +272,6 @@ namespace ixteNor {
                 });
         }
 
-        public int Count {
-            get { return _skins.Count; }
-        }
-
         public IEnumerator GetEnumerator() {
             return _skins.GetEnumerator();
         }
