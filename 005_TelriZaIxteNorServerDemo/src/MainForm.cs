@@ -416,7 +416,6 @@ namespace TelriZa.IxteNor.ServerDemo
             this.textBoxSlideMinTime.Text = DataHelpers.GetString(playback.MinimalSlideDuration);
 
             this.SetTrackBar(this.trackBarCpuLimit, settings.CpuLimit);
-            this.labelCpuLimit.Text = settings.CpuLimit + "%";
             this.checkBoxLogFile.Checked = settings.LogFile != "";
             this.textBoxLogFileName.Text = settings.LogFile;
             this.checkBoxPreserveCompleteInfo.Checked = settings.PreserveCompletePresentationInfo;
@@ -464,7 +463,7 @@ namespace TelriZa.IxteNor.ServerDemo
             this.textBoxTitle.Text = presentation != null ? presentation.Title : "";
             this.textBoxWidth.Text = presentation != null ? DataHelpers.GetString(presentation.Width) : "";
             this.textBoxHeight.Text = presentation != null ? DataHelpers.GetString(presentation.Height) : "";
-            this.textBoxScale.Text = presentation != null ? DataHelpers.GetString(Math.Round(presentation.Width * 100 / this._converter.NativeWidth)) : "";
+            this.textBoxScale.Text = presentation != null ? DataHelpers.GetString(this.PresentationScale) : "";
             this.checkBoxGenerateXml.Checked = presentation != null && presentation.XmlContentFile != "";
             this.textBoxXmlFileName.Text = presentation != null ? presentation.XmlContentFile : "";
             this.textBoxAudioFile.Text = presentation != null ? presentation.BackgroundAudio.SourceFile : "";
@@ -524,6 +523,7 @@ namespace TelriZa.IxteNor.ServerDemo
                     control.Enabled = this.checkBoxWatermarkAdd.Checked;
             this.textBoxWatermarkWebpage.Enabled = this.checkBoxWatermarkAdd.Checked && this.checkBoxWatermarkOpenWebpage.Checked;
             this.labelWatermarkCurrentTransparency.Text = this.trackBarWatermarkTransparency.Value + "%";
+            this.labelCpuLimit.Text = this.trackBarCpuLimit.Value + "%";
         }
 
         private void SetTrackBar(TrackBar trackBar, int value)
@@ -831,6 +831,14 @@ namespace TelriZa.IxteNor.ServerDemo
         }
 
         /// <summary>
+        /// The presentation's scale, in percent of its native size.
+        /// </summary>
+        private double PresentationScale
+        {
+            get { return Math.Round(this.Presentation.Width * 100 / this._converter.NativeWidth); }
+        }
+
+        /// <summary>
         /// The largest scale, in percent, that keeps both sides within MAX_SIZE.
         /// </summary>
         private int MaxScale
@@ -840,12 +848,12 @@ namespace TelriZa.IxteNor.ServerDemo
 
         private void radioButtonExportAll_CheckedChanged(object sender, EventArgs e)
         {
-            Apply(() => this._converter.Range = this.radioButtonExportRange.Checked ? this.textBoxExportRange.Text : "");
+            this.textBoxExportRange_TextChanged(sender, e);
         }
 
         private void radioButtonExportRange_CheckedChanged(object sender, EventArgs e)
         {
-            Apply(() => this._converter.Range = this.radioButtonExportRange.Checked ? this.textBoxExportRange.Text : "");
+            this.textBoxExportRange_TextChanged(sender, e);
         }
 
         private void textBoxExportRange_TextChanged(object sender, EventArgs e)
@@ -1142,7 +1150,6 @@ namespace TelriZa.IxteNor.ServerDemo
         #region Miscellaneous settings
         private void trackBarCpuLimit_Scroll(object sender, EventArgs e)
         {
-            this.labelCpuLimit.Text = this.trackBarCpuLimit.Value + "%";
             Apply(() => this.Settings.CpuLimit = this.trackBarCpuLimit.Value);
         }
 
@@ -1150,7 +1157,7 @@ namespace TelriZa.IxteNor.ServerDemo
         {
             if (!this._updating && this.checkBoxLogFile.Checked && this.textBoxLogFileName.Text == "")
                 this.textBoxLogFileName.Text = this.DefaultFileName(Constants.Strings.LOG_FILE_NAME);
-            Apply(() => this.Settings.LogFile = this.checkBoxLogFile.Checked ? this.textBoxLogFileName.Text : "");
+            this.textBoxLogFile_TextChanged(sender, e);
         }
 
         private void textBoxLogFile_TextChanged(object sender, EventArgs e)
@@ -1169,7 +1176,7 @@ namespace TelriZa.IxteNor.ServerDemo
         {
             if (!this._updating && this.checkBoxGenerateXml.Checked && this.textBoxXmlFileName.Text == "")
                 this.textBoxXmlFileName.Text = this.DefaultFileName(Constants.Strings.XML_DESCRIPTION_FILE_NAME);
-            Apply(() => this.Presentation.XmlContentFile = this.checkBoxGenerateXml.Checked ? this.textBoxXmlFileName.Text : "");
+            this.textBoxXmlFileName_TextChanged(sender, e);
         }
 
         private void textBoxXmlFileName_TextChanged(object sender, EventArgs e)
@@ -1267,7 +1274,7 @@ namespace TelriZa.IxteNor.ServerDemo
 
         private void checkBoxUsePassword_CheckedChanged(object sender, EventArgs e)
         {
-            Apply(() => this.Settings.Protection.PasswordSettings.Password = this.checkBoxUsePassword.Checked ? this.textBoxPassword.Text : "");
+            this.textBoxPassword_TextChanged(sender, e);
         }
 
         private void textBoxPassword_TextChanged(object sender, EventArgs e)
@@ -1346,7 +1353,7 @@ namespace TelriZa.IxteNor.ServerDemo
 
         private void textBoxScale_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            ValidateNumber(this.textBoxScale, 1, this.MaxScale, Math.Round(this.Presentation.Width * 100 / this._converter.NativeWidth), true,
+            ValidateNumber(this.textBoxScale, 1, this.MaxScale, this.PresentationScale, true,
                 Constants.Messages.ERROR_INVALID_DIMENSION, Constants.Messages.CAPTION_DIMENSIONS);
         }
 
@@ -1899,7 +1906,7 @@ namespace TelriZa.IxteNor.ServerDemo
 
         private void checkBoxWatermarkOpenWebpage_CheckedChanged(object sender, EventArgs e)
         {
-            Apply(() => this.Settings.Protection.Watermark.ClickURL = this.checkBoxWatermarkOpenWebpage.Checked ? this.textBoxWatermarkWebpage.Text : "");
+            this.textBoxWatermarkWebpage_TextChanged(sender, e);
         }
 
         private void textBoxWatermarkWebpage_TextChanged(object sender, EventArgs e)
