@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -246,28 +245,9 @@ namespace Tests
                 }
             });
             Assert.Contains("converter.Settings.Appearance.FrameRate = 25F;", code);
-            string source = Path.ChangeExtension(talk, "cs");
-            string program = Path.Combine(Files.Here, Path.GetFileName(Path.GetDirectoryName(talk)) + ".exe");
-            File.WriteAllText(source, code);
-            Assert.Equal("", Run("mcs", string.Format("-nologo -out:\"{0}\" -r:Interop.ixteNor.dll \"{1}\"", program, source)).Trim());
-            string output = Run("mono", "\"" + program + "\"");
-            File.Delete(program);
+            string output = Files.CompileAndRun(code, talk);
             Assert.Contains("Conversion finished", output);
             Assert.True(File.Exists(Path.ChangeExtension(talk, "swf")));
-        }
-
-        static string Run(string program, string arguments)
-        {
-            ProcessStartInfo info = new ProcessStartInfo(program, arguments);
-            info.UseShellExecute = false;
-            info.RedirectStandardOutput = true;
-            info.WorkingDirectory = Files.Here;
-            using (Process process = Process.Start(info))
-            {
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return output;
-            }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using ixteNor;
 using TelriZa.IxteNor.ServerDemo;
 using Xunit;
@@ -25,10 +26,10 @@ namespace Tests
         }
 
         string Code(LanguageEnum language, ProcessType process = ProcessType.Conversion, Mode mode = Mode.Solid,
-            string skin = "", string range = "", ThumbnailParams thumbnails = null)
+            string skin = "", string range = "", ThumbnailParams thumbnails = null, string dest = "out.swf")
         {
             _generator.Language = language;
-            _generator.Update(_talk, "out.swf", process, thumbnails ?? new ThumbnailParams(), mode, skin, range, false, false, "");
+            _generator.Update(_talk, dest, process, thumbnails ?? new ThumbnailParams(), mode, skin, range, false, false, "");
             return _generator.Code;
         }
 
@@ -97,6 +98,12 @@ namespace Tests
             Assert.Contains("converter.Presentation.Slides[1].SaveImage(\"" + Path.Combine("out.swf", "thumb1.jpg") + "\", 640, 480, 60);", code);
             Assert.Contains("converter.Presentation.Slides[3].SaveImage(", code);
             Assert.DoesNotContain("Slides[2]", code);
+
+            ThumbnailParams gif = new ThumbnailParams();
+            gif.Extension = "gif";
+            string pictures = Path.ChangeExtension(_talk, null);
+            Files.CompileAndRun(Code(LanguageEnum.CSharp, ProcessType.Thumbnails, thumbnails: gif, dest: pictures), _talk);
+            Assert.Equal(new[] { "thumb1.gif", "thumb2.gif", "thumb3.gif" }, Directory.GetFiles(pictures).Select(Path.GetFileName).OrderBy(name => name));
 
             Assert.Equal("ixteNorSDK.exe scan " + _talk + " -r 2", Code(LanguageEnum.CommandLine, ProcessType.Scan, range: "2"));
             Assert.Contains("PresentationInfo presentationInfo = converter.Presentation.Scan(PresentationScanFlag.PSF_DEFAULT, \"2\");",

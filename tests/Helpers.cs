@@ -251,5 +251,34 @@ namespace Tests
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Constants.Strings.REGISTER_PATH))
                 key.SetValue(Constants.Strings.REGISTER_INSTALLFOLDER_KEY, folder);
         }
+
+        /// <summary>
+        /// Compiles the C# code with mcs against the SDK, as its user would, runs it, and returns
+        /// what it printed.
+        /// </summary>
+        public static string CompileAndRun(string code, string talk)
+        {
+            string source = Path.ChangeExtension(talk, "cs");
+            string program = Path.Combine(Here, Path.GetFileName(Path.GetDirectoryName(talk)) + ".exe");
+            System.IO.File.WriteAllText(source, code);
+            Assert.Equal("", Run("mcs", string.Format("-nologo -out:\"{0}\" -r:Interop.ixteNor.dll \"{1}\"", program, source)).Trim());
+            string output = Run("mono", "\"" + program + "\"");
+            System.IO.File.Delete(program);
+            return output;
+        }
+
+        static string Run(string program, string arguments)
+        {
+            System.Diagnostics.ProcessStartInfo info = new System.Diagnostics.ProcessStartInfo(program, arguments);
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            info.WorkingDirectory = Here;
+            using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(info))
+            {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return output;
+            }
+        }
     }
 }

@@ -255,12 +255,19 @@ namespace Tests
                     Assert.Equal(2000f, window.Converter.Presentation.Width);
                     validate("textBoxHeight", "x1", dimensions + Constants.Messages.ERROR_INVALID_NUMERIC + Constants.Messages.ERROR_INVALID_DIMENSION +
                         Constants.Messages.ERROR_CLOSEST_VALUE, "1500");
+                    validate("textBoxScale", "500", dimensions + "An integer between 1 and 277 is required. " + Constants.Messages.ERROR_CLOSEST_VALUE, "277");
+                    validate("textBoxHeight", "0", dimensions + Constants.Messages.ERROR_INVALID_DIMENSION + Constants.Messages.ERROR_CLOSEST_VALUE, "1");
+                    Assert.Equal("1", window.Text("textBoxScale"));
+                    Assert.Equal(new[] { 1f, 1f }, new[] { window.Converter.Presentation.Width, window.Converter.Presentation.Height });
                     validate("textBoxThumbWidth", "0", dimensions + Constants.Messages.ERROR_INVALID_DIMENSION + Constants.Messages.ERROR_CLOSEST_VALUE, "1");
                     validate("textBoxFrameRate", "101", Constants.Strings.MAIN_FORM_TITLE + ": An integer between 1 and 100 is required. " +
                         Constants.Messages.ERROR_CLOSEST_VALUE, "100");
                     validate("textBoxAutoStepTime", "-2", Constants.Messages.CAPTION_NAVIGATION + ": " + Constants.Messages.ERROR_INVALID_NUMERIC +
                         Constants.Messages.ERROR_CLOSEST_VALUE, "0");
                     validate("textBoxSlideMinTime", "1.5", null, "1.5");
+                    validate("textBoxSlideMinTime", "abc", Constants.Messages.CAPTION_NAVIGATION + ": " + Constants.Messages.ERROR_INVALID_NUMERIC +
+                        Constants.Messages.ERROR_CLOSEST_VALUE, "1.5");
+                    Assert.Equal(1.5f, window.Converter.Settings.Playback.MinimalSlideDuration);
 
                     Func<string, Keys, char, bool> takes = (box, key, character) =>
                     {

@@ -95,6 +95,7 @@ namespace ixteNor {
         IFT_PNG = 0x1,
         IFT_JPG = 0x2,
         IFT_BMP = 0x3,
+        IFT_GIF = 0x4,
     }
 
     public enum ConversionMode {

@@ -31,8 +31,13 @@ namespace TelriZa.IxteNor.ServerDemo
         public static double GetDouble(object value)
         {
             double result;
-            double.TryParse(GetString(value).Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out result);
+            TryGetDouble(value, out result);
             return result;
+        }
+
+        public static bool TryGetDouble(object value, out double result)
+        {
+            return double.TryParse(GetString(value).Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out result);
         }
 
         public static string GetString(object value)

@@ -3,7 +3,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -826,7 +825,7 @@ namespace TelriZa.IxteNor.ServerDemo
             if (typedIn != this.textBoxHeight)
                 this.textBoxHeight.Text = DataHelpers.GetString(this.Presentation.Height);
             if (typedIn != this.textBoxScale)
-                this.textBoxScale.Text = DataHelpers.GetString(Math.Round(factor * 100));
+                this.textBoxScale.Text = DataHelpers.GetString(Math.Max(1, Math.Min(this.MaxScale, Math.Round(factor * 100))));
             this._updating = false;
         }
 
@@ -1124,8 +1123,8 @@ namespace TelriZa.IxteNor.ServerDemo
 
         private void textBoxAutoStepTime_TextChanged(object sender, EventArgs e)
         {
-            double time = DataHelpers.GetDouble(this.textBoxAutoStepTime.Text);
-            if (time >= 0)
+            double time;
+            if (DataHelpers.TryGetDouble(this.textBoxAutoStepTime.Text, out time) && time >= 0)
                 Apply(() => this.Settings.Playback.StepAdvanceTime = (float)time);
         }
 
@@ -1141,8 +1140,8 @@ namespace TelriZa.IxteNor.ServerDemo
 
         private void textBoxSlideMinTime_TextChanged(object sender, EventArgs e)
         {
-            double time = DataHelpers.GetDouble(this.textBoxSlideMinTime.Text);
-            if (time >= 0)
+            double time;
+            if (DataHelpers.TryGetDouble(this.textBoxSlideMinTime.Text, out time) && time >= 0)
                 Apply(() => this.Settings.Playback.MinimalSlideDuration = (float)time);
         }
         #endregion
@@ -1329,7 +1328,7 @@ namespace TelriZa.IxteNor.ServerDemo
             string rangeMessage, string caption)
         {
             double value;
-            bool isNumber = double.TryParse(textBox.Text.Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out value) &&
+            bool isNumber = DataHelpers.TryGetDouble(textBox.Text, out value) &&
                 (!integer || value == Math.Floor(value));
             double closest = isNumber ? Math.Max(min, Math.Min(max, value)) : current;
             if (isNumber && closest == value)
@@ -1354,7 +1353,7 @@ namespace TelriZa.IxteNor.ServerDemo
         private void textBoxScale_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             ValidateNumber(this.textBoxScale, 1, this.MaxScale, this.PresentationScale, true,
-                Constants.Messages.ERROR_INVALID_DIMENSION, Constants.Messages.CAPTION_DIMENSIONS);
+                "An integer between 1 and " + this.MaxScale + " is required. ", Constants.Messages.CAPTION_DIMENSIONS);
         }
 
         private void textBoxThumbWidth_Validating(object sender, System.ComponentModel.CancelEventArgs e)
