@@ -57,6 +57,33 @@ namespace Tests
         }
 
         [Fact]
+        public void ASettingsFileKeepsTheValueSetAndPassesOnWhatCantBeRead()
+        {
+            string file = Path.Combine(Path.GetDirectoryName(_talk), "settings.xml");
+            File.WriteAllText(file, "<settings><appearance frameRate=\"25\" /></settings>");
+            iSSettings settings = new iSSettings();
+            settings.LoadDefault(file);
+            settings.Set("frameRate", "12");
+            Assert.Equal(12, settings.GetFloat("frameRate"));
+
+            Assert.Throws<FileNotFoundException>(() => new iSSettings().LoadDefault(file + ".missing"));
+            File.WriteAllText(file, "<settings>");
+            Assert.ThrowsAny<System.Xml.XmlException>(() => new iSSettings().LoadDefault(file));
+        }
+
+        [Fact]
+        public void AClearedConverterClearsAndClosesAgain()
+        {
+            Ui.Run(() =>
+            {
+                iSConverter converter = new iSConverter();
+                converter.Clear();
+                converter.Clear();
+                converter.ClosePresentation();
+            });
+        }
+
+        [Fact]
         public void KeyboardSettingsLoadIntoTheCodeSaveAndReset()
         {
             string saved = Path.Combine(Path.GetDirectoryName(_talk), "saved.isk");

@@ -1521,20 +1521,20 @@ namespace TelriZa.IxteNor.ServerDemo
         /// </summary>
         private void LoadSettings(string fileName)
         {
+            iSSettings file = new iSSettings();
             try
             {
                 XmlDocument document = new XmlDocument();
                 document.Load(fileName);
                 if (document.DocumentElement.Name != "settings")
                     throw new XmlException(fileName);
+                file.LoadDefault(fileName);
             }
             catch (Exception e)
             {
                 Messages.ShowError(e.Message, Constants.Messages.CANT_LOAD_SETTINGS);
                 return;
             }
-            iSSettings file = new iSSettings();
-            file.LoadDefault(fileName);
             ixteNor.Settings settings = this.Settings;
             settings.CpuLimit = ReadInt(file, SettingsName.General.cpuLimit, settings.CpuLimit);
             settings.LogFile = file.GetString(SettingsName.General.logFile);

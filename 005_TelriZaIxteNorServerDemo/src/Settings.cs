@@ -86,17 +86,12 @@ namespace TelriZa.IxteNor.ServerDemo
         #endregion
         #region ClassMethods
         /// <summary>
-        /// Any load or parse failure is swallowed, leaving whatever parameters were added before
-        /// the error.
+        /// A load or parse failure is passed on to the caller.
         /// </summary>
         public void LoadDefault(string filename)
         {
-            try
-            {
-                this._default.Load(filename);
-                this.ParseParameters();
-            }
-            catch { }
+            this._default.Load(filename);
+            this.ParseParameters();
         }
         /// <summary>
         /// Unknown names give "". Typed getters pass that on to the DataHelpers converters.
@@ -123,13 +118,13 @@ namespace TelriZa.IxteNor.ServerDemo
             return DataHelpers.GetDouble(this.GetString(name));
         }
         /// <summary>
-        /// Stores the parameter name itself as its value.
+        /// Stores the value of a parameter that the file holds.
         /// </summary>
-        public void Set(string name)
+        public void Set(string name, string value)
         {
             if (this._parameters.Contains(name))
             {
-                ((Parameter)this._parameters[name]).Value = name;
+                ((Parameter)this._parameters[name]).Value = value;
             }
         }
 

@@ -167,7 +167,7 @@ namespace TelriZa.IxteNor.ServerDemo
         {
             try
             {
-                if (this._iSConverter.PresentationOpened)
+                if (this._iSConverter != null && this._iSConverter.PresentationOpened)
                     this._iSConverter.ClosePresentation();
             }
             catch (Exception)
