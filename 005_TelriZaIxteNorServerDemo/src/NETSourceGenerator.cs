@@ -138,9 +138,8 @@ namespace TelriZa.IxteNor.ServerDemo
                     _codeStreamWriter.Flush();
                     result = StringFromStream(_codeStream);
                     // CodeDOM emits "this." before the static handler names in delegate creation,
-                    // so every "this." is stripped from the output. Any string literal in the
-                    // generated code that contains "this." is altered too.
-                    result = result.Replace("this.", "");
+                    // so that prefix is stripped there; string literals keep their text.
+                    result = result.Replace("(this.", "(");
                 }
                 else if (_language == LanguageEnum.VBNet)
                 {
@@ -149,9 +148,8 @@ namespace TelriZa.IxteNor.ServerDemo
                     _codeGenerator.GenerateCodeFromType(_classConverter, _codeStreamWriter, _codeOptions);
                     _codeStreamWriter.Flush();
                     result = StringFromStream(_codeStream);
-                    // "Me." is the VB.NET counterpart of the "this." prefix removed above, with
-                    // the same effect on literals.
-                    result = result.Replace("Me.", "");
+                    // "AddressOf Me." is the VB.NET counterpart of the "this." prefix removed above.
+                    result = result.Replace("AddressOf Me.", "AddressOf ");
                 }
             }
             catch

@@ -550,7 +550,7 @@ namespace TelriZa.IxteNor.ServerDemo
             {
                 if (this._installPath == null)
                 {
-                    RegistryKey rk = Registry.LocalMachine.OpenSubKey(Constants.Strings.REGISTER_PATH, false);
+                    using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(Constants.Strings.REGISTER_PATH, false))
                     if (rk != null)
                         this._installPath = DataHelpers.GetString(rk.GetValue(Constants.Strings.REGISTER_INSTALLFOLDER_KEY));
                     else
