@@ -138,7 +138,7 @@ namespace TelriZa.IxteNor.ServerDemo
                     _codeStreamWriter.Flush();
                     result = StringFromStream(_codeStream);
                     // CodeDOM emits "this." before the static handler names in delegate creation,
-                    // so that prefix is stripped there; string literals keep their text.
+                    // so "(this." is stripped; a string literal changes only if it holds that text.
                     result = result.Replace("(this.", "(");
                 }
                 else if (_language == LanguageEnum.VBNet)
