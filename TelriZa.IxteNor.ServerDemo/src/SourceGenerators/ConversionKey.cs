@@ -1,14 +1,5 @@
 #region Using Directives
 using System;
-
-using System.CodeDom;
-using System.CodeDom.Compiler;
-using Microsoft.CSharp;
-
-
-using System.Windows.Forms;
-using TelriZa.IxteNor.ServerDemo;
-using TelriZa.IxteNor.ServerDemo.Forms;
 #endregion
 
 namespace TelriZa.IxteNor.ServerDemo.SourceGenerators
@@ -31,13 +22,13 @@ namespace TelriZa.IxteNor.ServerDemo.SourceGenerators
         private string _propertyName = "";
         private string _type;
 
-        private TelriZa.IxteNor.ServerDemo.Source _sourceTarget;
+        private Source _sourceTarget;
 
         public ConversionKey() 
         {
             _isDefault = true;
         }
-        public ConversionKey(string key, string longKey, string propertyName, TelriZa.IxteNor.ServerDemo.Source sourceTarget, string comment)
+        public ConversionKey(string key, string longKey, string propertyName, Source sourceTarget, string comment)
         {
             SetCommonParams(key, longKey, propertyName, sourceTarget, comment);
         }
@@ -45,7 +36,7 @@ namespace TelriZa.IxteNor.ServerDemo.SourceGenerators
         /// Here the third argument is stored as the property name, the same as in the other
         /// constructor.
         /// </summary>
-        public ConversionKey(string key, string longKey, string parameterFormat, TelriZa.IxteNor.ServerDemo.Source sourceTarget, string comment, KeyOwner keyOwner)
+        public ConversionKey(string key, string longKey, string parameterFormat, Source sourceTarget, string comment, KeyOwner keyOwner)
         {
             this.SetCommonParams(key, longKey, parameterFormat, sourceTarget, comment);
             _keyOwner = keyOwner;
@@ -54,7 +45,7 @@ namespace TelriZa.IxteNor.ServerDemo.SourceGenerators
         /// Null arguments keep the "" defaults, so the string fields never hold null. Type is never
         /// set here and starts null.
         /// </summary>
-        private void SetCommonParams(string key, string longKey, string propertyName, TelriZa.IxteNor.ServerDemo.Source sourceTarget, string comment)
+        private void SetCommonParams(string key, string longKey, string propertyName, Source sourceTarget, string comment)
         {
             _isDefault = true;
             if (key != null) _key = key;
@@ -121,7 +112,7 @@ namespace TelriZa.IxteNor.ServerDemo.SourceGenerators
             get { return _type; }
             set { _type = value; }
         }
-        public TelriZa.IxteNor.ServerDemo.Source SourceTarget
+        public Source SourceTarget
         {
             get { return _sourceTarget; }
             set { _sourceTarget = value; }
