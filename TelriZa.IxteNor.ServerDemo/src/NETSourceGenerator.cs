@@ -101,7 +101,7 @@ namespace TelriZa.IxteNor.ServerDemo
             // get them, even when eventHandling is true.
             if (eventHandling && _processType == ProcessType.Conversion)
             {
-                SubcribeForEvents();
+                SubscribeForEvents();
                 AddBlankLine();
             }
 
@@ -254,7 +254,7 @@ namespace TelriZa.IxteNor.ServerDemo
             _tryCatchStatement.TryStatements.Add(methodOpenPpt);
         }
 
-        private void SubcribeForEvents()
+        private void SubscribeForEvents()
         {
             // Handler names are formed as the converter variable name plus "_" plus the event
             // name. AddEventHandler and CreateEventHandlerMethod must use the same strings.
@@ -424,9 +424,8 @@ namespace TelriZa.IxteNor.ServerDemo
         /// </summary>
         private void SetupParameters()
         {
-            bool pluginsAdded = false; 
-            var keys = _keys;
-            foreach (var item in keys)
+            bool statementsAdded = false; 
+            foreach (var item in _keys)
             {
                 if (!item.Value.IsDefault &&
                     (item.Value.SourceTarget & Source.NetSource) == Source.NetSource &&
@@ -452,7 +451,7 @@ namespace TelriZa.IxteNor.ServerDemo
 
                     // The flag records that any setup statement was emitted, whether a key or a
                     // plugin, so a single blank line follows the whole group.
-                    pluginsAdded = true;
+                    statementsAdded = true;
                 }
             }
             
@@ -466,22 +465,22 @@ namespace TelriZa.IxteNor.ServerDemo
                 plugins.ParsePluginsList(_pluginsList);
                 for (int i = 0; i < plugins.Plugins.Count; i++)
                 {
-                    string pburgin_const = "";
+                    string pluginConst = "";
                     // The JS and AS3 names map to their BuiltInPluginType members.
-                    if (plugins.Plugins[i] == Constants.BuiltInPlugins.JS_PLUGIN) pburgin_const = "BuiltInPluginType.JAVASCRIPT_CONNECTOR";
-                    else if (plugins.Plugins[i] == Constants.BuiltInPlugins.AS3_PLUGIN) pburgin_const = "BuiltInPluginType.ACTIONSCRIPT3_CONNECTOR";
+                    if (plugins.Plugins[i] == Constants.BuiltInPlugins.JS_PLUGIN) pluginConst = "BuiltInPluginType.JAVASCRIPT_CONNECTOR";
+                    else if (plugins.Plugins[i] == Constants.BuiltInPlugins.AS3_PLUGIN) pluginConst = "BuiltInPluginType.ACTIONSCRIPT3_CONNECTOR";
                     System.CodeDom.CodeMethodInvokeExpression methodAddBuiltInPlugin = new System.CodeDom.CodeMethodInvokeExpression(
                         new System.CodeDom.CodeVariableReferenceExpression(Constants.Source.CONVERTER),
                         "Settings.Playback.Player.CorePlugins.AddBuiltInPlugin",
-                        new System.CodeDom.CodeVariableReferenceExpression(pburgin_const));
+                        new System.CodeDom.CodeVariableReferenceExpression(pluginConst));
 
                     _tryCatchStatement.TryStatements.Add(methodAddBuiltInPlugin);
-                    pluginsAdded = true;
+                    statementsAdded = true;
                 }
             }
 
 
-            if (pluginsAdded)
+            if (statementsAdded)
             {
                 this.AddBlankLine();
             }
@@ -662,11 +661,11 @@ namespace TelriZa.IxteNor.ServerDemo
         /// <summary>
         /// The range argument is the key's value when it is set, and an empty string otherwise.
         /// </summary>
-        private void InvokeGenerateMethod(string dest, string MethodName, string skinName)
+        private void InvokeGenerateMethod(string dest, string methodName, string skinName)
 		{
             System.CodeDom.CodeMethodInvokeExpression methodGenerateSc = new System.CodeDom.CodeMethodInvokeExpression(
                 new System.CodeDom.CodeVariableReferenceExpression(Constants.Source.CONVERTER),
-                MethodName,
+                methodName,
                 new System.CodeDom.CodePrimitiveExpression(dest), 
                 new System.CodeDom.CodePrimitiveExpression(skinName),
                 new System.CodeDom.CodePrimitiveExpression(
