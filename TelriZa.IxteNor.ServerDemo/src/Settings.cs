@@ -4,8 +4,6 @@ using System.Text;
 
 using System.Xml;
 using System.Collections;
-
-using TelriZa.IxteNor.ServerDemo;
 #endregion
 
 namespace TelriZa.IxteNor.ServerDemo
@@ -134,8 +132,7 @@ namespace TelriZa.IxteNor.ServerDemo
         /// </summary>
         private void  ParseParameters()
         {
-            XmlNode node = null;
-            node = this._default.SelectSingleNode("settings");
+            XmlNode node = this._default.SelectSingleNode("settings");
             if (node != null)
                 this.ParseGeneralSettings(node);
 
@@ -240,12 +237,11 @@ namespace TelriZa.IxteNor.ServerDemo
                 param.Default = newDefaultValue;
                 param.Type = type;
                 param.Parent = node.Name;
-                string parameterName = attrName;
                 // Duplicates are ignored rather than overwritten, and a second LoadDefault keeps
                 // the values from the first load.
-                if (!this._parameters.Contains(parameterName))
+                if (!this._parameters.Contains(attrName))
                 {
-                    this._parameters.Add(parameterName, param);
+                    this._parameters.Add(attrName, param);
                 }
             }
         }

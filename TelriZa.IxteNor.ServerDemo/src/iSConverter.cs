@@ -74,7 +74,7 @@ namespace TelriZa.IxteNor.ServerDemo
         private SourceGenerator _codeGenerator;
         private string _inputFileName;
         private string _outputFileName;
-        private System.Collections.Generic.List<PlayerSkin> _playersSkins = null;
+        private List<PlayerSkin> _playersSkins = null;
         private Mode _mode; 
         private ProcessType _processType;
         private string _skinName;
@@ -244,14 +244,14 @@ namespace TelriZa.IxteNor.ServerDemo
                     else
                     {
                         this.RaiseConversionError();
-                        System.Windows.Forms.MessageBox.Show("Error parsing range", "Thumbnail generation");
+                        MessageBox.Show("Error parsing range", "Thumbnail generation");
                         return;
                     }
                 } 
                 else
                 {
                     this.RaiseConversionError();
-                    System.Windows.Forms.MessageBox.Show("Error parsing range", "Thumbnail generation");
+                    MessageBox.Show("Error parsing range", "Thumbnail generation");
                     return;
                 }
             }
@@ -634,26 +634,26 @@ namespace TelriZa.IxteNor.ServerDemo
             {
                 // Progress is a fraction from 0 to 1. A zero total reports 0 instead of dividing
                 // by zero.
-                System.Double progress = 0;
+                double progress = 0;
                 if (totalSlides > 0)
-                    progress = (System.Double)slideIndex / (System.Double)totalSlides;
-                this.FlashSpringSlideProgress(this, new SingleEventArgs<System.Double>(progress));
+                    progress = (double)slideIndex / totalSlides;
+                this.FlashSpringSlideProgress(this, new SingleEventArgs<double>(progress));
             }
         }
         private void OnItemProgress(int slideItemIndex, int totalSlideItems)
         {
             if (this.FlashSpringItemProgress != null)
             {
-                System.Double progress = 0;
+                double progress = 0;
                 if (totalSlideItems > 0)
-                    progress = (System.Double)slideItemIndex / (System.Double)totalSlideItems;
-                this.FlashSpringItemProgress(this, new SingleEventArgs<System.Double>(progress));
+                    progress = (double)slideItemIndex / totalSlideItems;
+                this.FlashSpringItemProgress(this, new SingleEventArgs<double>(progress));
             }
         }
         
         private void ProcessEvents()
         {
-            System.Windows.Forms.Application.DoEvents();
+            Application.DoEvents();
         }
         
         private void is_OnIdle()
@@ -664,7 +664,7 @@ namespace TelriZa.IxteNor.ServerDemo
         {
             this.ixteNorEventRecieved("Video processing finished");
         }
-        private void is_OnVideoProgressChanged(System.Double progress)
+        private void is_OnVideoProgressChanged(double progress)
         {
             ixteNorEventRecieved("Video processing progress " + (int)(progress * 100) + "%");
         }
