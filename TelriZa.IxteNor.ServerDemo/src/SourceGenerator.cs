@@ -651,11 +651,6 @@ namespace TelriZa.IxteNor.ServerDemo
             SetValue(KeyName.wm_target, CurrentConverter.Settings.Protection.Watermark.Target,
                 CurrentConverter.Settings.Protection.Watermark.Target);
 
-            Keys[KeyName.wm_target].IsDefault = isWatermarkDefault ||
-                CurrentConverter.Settings.Protection.Watermark.Target == DefaultConverter.Settings.Protection.Watermark.Target;
-            SetValue(KeyName.wm_target, CurrentConverter.Settings.Protection.Watermark.Target,
-                CurrentConverter.Settings.Protection.Watermark.Target);
-
             Keys[KeyName.pass].IsDefault = CurrentConverter.Settings.Protection.PasswordSettings.Password ==
                 DefaultConverter.Settings.Protection.PasswordSettings.Password;
             SetValue(KeyName.pass, CurrentConverter.Settings.Protection.PasswordSettings.Password,
