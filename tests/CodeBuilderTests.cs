@@ -95,7 +95,7 @@ namespace Tests
                     Assert.Equal(Path.ChangeExtension(talk, "exe"), window.Text("textBoxOutput"));
                     Assert.Contains(" --exe", window.CommandLine);
                     Assert.Contains("converter.Settings.GenerateExe = true;", window.CSharp);
-                    window.Choose("radioButtonCompoudSlides");
+                    window.Choose("radioButtonCompoundSlides");
                     Assert.Contains("--mode compound", window.CommandLine);
                     Assert.Contains("converter.GenerateCompoundPresentation(\"" + Path.ChangeExtension(talk, "exe") + "\", \"\", \"\");", window.CSharp);
                     window.Choose("radioButtonStandaloneSlides");
@@ -179,7 +179,7 @@ namespace Tests
                     window.Click("buttonConvert");
                     string converted = File.ReadAllText(swf);
                     File.Delete(swf);
-                    window.Get<TabControl>("tabControlSourceGenearator").SelectedIndex = 0;
+                    window.Get<TabControl>("tabControlSourceGenerator").SelectedIndex = 0;
                     window.Click("buttonExecute");
                     Assert.StartsWith("ixteNorSDK.exe exited with code 0.", window.Get<StatusStrip>("statusStripSettings").Items[0].Text);
                     Assert.Equal(converted, File.ReadAllText(swf));
@@ -199,7 +199,7 @@ namespace Tests
                 using (Dialogs dialogs = new Dialogs())
                 {
                     window.Open(talk);
-                    window.Get<TabControl>("tabControlSourceGenearator").SelectedIndex = 0;
+                    window.Get<TabControl>("tabControlSourceGenerator").SelectedIndex = 0;
                     window.Click("buttonExecute");
                     Assert.Equal(new[] { Constants.Messages.CANT_FIND_SDK + ": " + Constants.Messages.SDK_IS_NON_INSTALLED }, dialogs.Messages);
                 }

@@ -149,7 +149,7 @@ namespace Tests
 
         private string Code(int tab, string box)
         {
-            Get<TabControl>("tabControlSourceGenearator").SelectedIndex = tab;
+            Get<TabControl>("tabControlSourceGenerator").SelectedIndex = tab;
             return Text(box);
         }
 

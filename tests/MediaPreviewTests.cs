@@ -24,7 +24,7 @@ namespace Tests
                 using (Dialogs dialogs = new Dialogs(Dialogs.File(music)))
                 {
                     window.Open(_talk);
-                    window.Tab("tabMiscrellaneous");
+                    window.Tab("tabMiscellaneous");
                     string code = window.CSharp;
                     window.Click("buttonAudioBrowse");
                     window.Check("checkBoxAudioLoop", true);

@@ -30,7 +30,7 @@ namespace Tests
                     window.Get<ComboBox>("comboBoxHyperlinksTargets").SelectedIndex = 2;
                     window.Check("jsConnectorCb", true);
                     string commandLine = window.CommandLine, code = window.CSharp;
-                    Menu(window, "sAveAsToolStripMenuItem");
+                    Menu(window, "saveAsToolStripMenuItem");
                     Assert.Contains("frameRate=\"25\"", File.ReadAllText(file));
 
                     Menu(window, "resetToolStripMenuItem");

@@ -139,9 +139,9 @@ namespace Tests
                 Change(w => w.Choose("radioButtonNextSlide"), " -ct slide", "AdvanceType = MouseClickAdvanceType.MCAT_NEXT_SLIDE;", w => w.Choose("radioButtonNextStep")),
                 Change(w =>
                 {
-                    w.Check("checkBoxAdvanveMouseClick", false);
+                    w.Check("checkBoxAdvanceMouseClick", false);
                     Assert.False(w.Get<RadioButton>("radioButtonNextSlide").Enabled);
-                }, " -c off", "AdvanceOnMouseClick = false;", w => w.Check("checkBoxAdvanveMouseClick", true)),
+                }, " -c off", "AdvanceOnMouseClick = false;", w => w.Check("checkBoxAdvanceMouseClick", true)),
                 Change(w => w.Get<ComboBox>("comboBoxHyperlinksTargets").SelectedIndex = 2, " -ht _parent", "HyperlinksTarget = \"_parent\";",
                     w => w.Get<ComboBox>("comboBoxHyperlinksTargets").SelectedIndex = 1),
                 Change(w =>

@@ -8,7 +8,7 @@ namespace TelriZa.IxteNor.ServerDemo
         public static string NONE_SKIN_ID = "nullskin";
         public static int MAX_SIZE = 2000;
         public static int MAX_FRAME_RATE = 100;
-        public static int MAX_SFW_VERSION = 9;
+        public static int MAX_SWF_VERSION = 9;
         public static int SLIDE_INDEX_LENGTH = 3;
         /// <summary>
         /// Paired by index with ScreenResHeight, e.g. entry 2 is 1024x768; both arrays must keep

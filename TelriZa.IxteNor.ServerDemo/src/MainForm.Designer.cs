@@ -29,7 +29,7 @@ namespace TelriZa.IxteNor.ServerDemo {
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
-            this.tabControlSourceGenearator = new System.Windows.Forms.TabControl();
+            this.tabControlSourceGenerator = new System.Windows.Forms.TabControl();
             this.Console = new System.Windows.Forms.TabPage();
             this.buttonExecute = new System.Windows.Forms.Button();
             this.checkBoxVerbose = new System.Windows.Forms.CheckBox();
@@ -53,7 +53,7 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.textBoxOutput = new System.Windows.Forms.TextBox();
             this.buttonConvert = new System.Windows.Forms.Button();
             this.groupBoxConversionFormat = new System.Windows.Forms.GroupBox();
-            this.radioButtonCompoudSlides = new System.Windows.Forms.RadioButton();
+            this.radioButtonCompoundSlides = new System.Windows.Forms.RadioButton();
             this.radioButtonStandaloneSlides = new System.Windows.Forms.RadioButton();
             this.radioButtonSolidFlash = new System.Windows.Forms.RadioButton();
             this.radioButtonThumbnails = new System.Windows.Forms.RadioButton();
@@ -62,7 +62,7 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label5 = new System.Windows.Forms.Label();
             this.buttonBrowseOutput = new System.Windows.Forms.Button();
-            this.tabMiscrellaneous = new System.Windows.Forms.TabPage();
+            this.tabMiscellaneous = new System.Windows.Forms.TabPage();
             this.checkBoxPreserveCompleteInfo = new System.Windows.Forms.CheckBox();
             this.checkBoxLogFile = new System.Windows.Forms.CheckBox();
             this.checkBoxGenerateXml = new System.Windows.Forms.CheckBox();
@@ -106,7 +106,7 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.groupBox13 = new System.Windows.Forms.GroupBox();
             this.radioButtonNextSlide = new System.Windows.Forms.RadioButton();
             this.radioButtonNextStep = new System.Windows.Forms.RadioButton();
-            this.checkBoxAdvanveMouseClick = new System.Windows.Forms.CheckBox();
+            this.checkBoxAdvanceMouseClick = new System.Windows.Forms.CheckBox();
             this.tabMedia = new System.Windows.Forms.TabPage();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.label18 = new System.Windows.Forms.Label();
@@ -259,7 +259,7 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.resetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.sAveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveFileDialogSwf = new System.Windows.Forms.SaveFileDialog();
             this.saveFileDialogXml = new System.Windows.Forms.SaveFileDialog();
             this.saveFileDialogLog = new System.Windows.Forms.SaveFileDialog();
@@ -269,14 +269,14 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.openFileDialogWatermark = new System.Windows.Forms.OpenFileDialog();
             this.openFileDialogKeys = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialogKeys = new System.Windows.Forms.SaveFileDialog();
-            this.tabControlSourceGenearator.SuspendLayout();
+            this.tabControlSourceGenerator.SuspendLayout();
             this.Console.SuspendLayout();
             this.CSharp.SuspendLayout();
             this.VisualBasic.SuspendLayout();
             this.statusStripSettings.SuspendLayout();
             this.groupBoxConversionFormat.SuspendLayout();
             this.groupBox1.SuspendLayout();
-            this.tabMiscrellaneous.SuspendLayout();
+            this.tabMiscellaneous.SuspendLayout();
             this.groupBoxBackGroundAudio.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarCpuLimit)).BeginInit();
             this.tabNavigation.SuspendLayout();
@@ -321,20 +321,20 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.menuStripSettings.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tabControlSourceGenearator
+            // tabControlSourceGenerator
             // 
-            this.tabControlSourceGenearator.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.tabControlSourceGenerator.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.tabControlSourceGenearator.Controls.Add(this.Console);
-            this.tabControlSourceGenearator.Controls.Add(this.CSharp);
-            this.tabControlSourceGenearator.Controls.Add(this.VisualBasic);
-            this.tabControlSourceGenearator.Location = new System.Drawing.Point(12, 511);
-            this.tabControlSourceGenearator.Name = "tabControlSourceGenearator";
-            this.tabControlSourceGenearator.SelectedIndex = 0;
-            this.tabControlSourceGenearator.Size = new System.Drawing.Size(700, 116);
-            this.tabControlSourceGenearator.TabIndex = 1;
-            this.tabControlSourceGenearator.SelectedIndexChanged += new System.EventHandler(this.tabControlSourceGenearator_SelectedIndexChanged);
+            this.tabControlSourceGenerator.Controls.Add(this.Console);
+            this.tabControlSourceGenerator.Controls.Add(this.CSharp);
+            this.tabControlSourceGenerator.Controls.Add(this.VisualBasic);
+            this.tabControlSourceGenerator.Location = new System.Drawing.Point(12, 511);
+            this.tabControlSourceGenerator.Name = "tabControlSourceGenerator";
+            this.tabControlSourceGenerator.SelectedIndex = 0;
+            this.tabControlSourceGenerator.Size = new System.Drawing.Size(700, 116);
+            this.tabControlSourceGenerator.TabIndex = 1;
+            this.tabControlSourceGenerator.SelectedIndexChanged += new System.EventHandler(this.tabControlSourceGenerator_SelectedIndexChanged);
             // 
             // Console
             // 
@@ -564,7 +564,7 @@ namespace TelriZa.IxteNor.ServerDemo {
             // 
             // groupBoxConversionFormat
             // 
-            this.groupBoxConversionFormat.Controls.Add(this.radioButtonCompoudSlides);
+            this.groupBoxConversionFormat.Controls.Add(this.radioButtonCompoundSlides);
             this.groupBoxConversionFormat.Controls.Add(this.radioButtonStandaloneSlides);
             this.groupBoxConversionFormat.Controls.Add(this.radioButtonSolidFlash);
             this.groupBoxConversionFormat.Controls.Add(this.radioButtonThumbnails);
@@ -576,16 +576,16 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.groupBoxConversionFormat.TabStop = false;
             this.groupBoxConversionFormat.Text = "Conversion format:";
             // 
-            // radioButtonCompoudSlides
+            // radioButtonCompoundSlides
             // 
-            this.radioButtonCompoudSlides.AutoSize = true;
-            this.radioButtonCompoudSlides.Location = new System.Drawing.Point(125, 19);
-            this.radioButtonCompoudSlides.Name = "radioButtonCompoudSlides";
-            this.radioButtonCompoudSlides.Size = new System.Drawing.Size(137, 17);
-            this.radioButtonCompoudSlides.TabIndex = 10;
-            this.radioButtonCompoudSlides.Text = "Compound presentation";
-            this.radioButtonCompoudSlides.UseVisualStyleBackColor = true;
-            this.radioButtonCompoudSlides.CheckedChanged += new System.EventHandler(this.radioButtonCompoud_CheckedChanged);
+            this.radioButtonCompoundSlides.AutoSize = true;
+            this.radioButtonCompoundSlides.Location = new System.Drawing.Point(125, 19);
+            this.radioButtonCompoundSlides.Name = "radioButtonCompoundSlides";
+            this.radioButtonCompoundSlides.Size = new System.Drawing.Size(137, 17);
+            this.radioButtonCompoundSlides.TabIndex = 10;
+            this.radioButtonCompoundSlides.Text = "Compound presentation";
+            this.radioButtonCompoundSlides.UseVisualStyleBackColor = true;
+            this.radioButtonCompoundSlides.CheckedChanged += new System.EventHandler(this.radioButtonCompound_CheckedChanged);
             // 
             // radioButtonStandaloneSlides
             // 
@@ -679,25 +679,25 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.buttonBrowseOutput.UseVisualStyleBackColor = true;
             this.buttonBrowseOutput.Click += new System.EventHandler(this.buttonBrowseOutput_Click);
             // 
-            // tabMiscrellaneous
+            // tabMiscellaneous
             // 
-            this.tabMiscrellaneous.Controls.Add(this.checkBoxPreserveCompleteInfo);
-            this.tabMiscrellaneous.Controls.Add(this.checkBoxLogFile);
-            this.tabMiscrellaneous.Controls.Add(this.checkBoxGenerateXml);
-            this.tabMiscrellaneous.Controls.Add(this.labelCpuLimit);
-            this.tabMiscrellaneous.Controls.Add(this.buttonXmlFileBrowse);
-            this.tabMiscrellaneous.Controls.Add(this.textBoxXmlFileName);
-            this.tabMiscrellaneous.Controls.Add(this.groupBoxBackGroundAudio);
-            this.tabMiscrellaneous.Controls.Add(this.buttonLogFileBrowse);
-            this.tabMiscrellaneous.Controls.Add(this.textBoxLogFileName);
-            this.tabMiscrellaneous.Controls.Add(this.label24);
-            this.tabMiscrellaneous.Controls.Add(this.trackBarCpuLimit);
-            this.tabMiscrellaneous.Location = new System.Drawing.Point(4, 22);
-            this.tabMiscrellaneous.Name = "tabMiscrellaneous";
-            this.tabMiscrellaneous.Size = new System.Drawing.Size(695, 320);
-            this.tabMiscrellaneous.TabIndex = 4;
-            this.tabMiscrellaneous.Text = "Miscellaneous settings";
-            this.tabMiscrellaneous.UseVisualStyleBackColor = true;
+            this.tabMiscellaneous.Controls.Add(this.checkBoxPreserveCompleteInfo);
+            this.tabMiscellaneous.Controls.Add(this.checkBoxLogFile);
+            this.tabMiscellaneous.Controls.Add(this.checkBoxGenerateXml);
+            this.tabMiscellaneous.Controls.Add(this.labelCpuLimit);
+            this.tabMiscellaneous.Controls.Add(this.buttonXmlFileBrowse);
+            this.tabMiscellaneous.Controls.Add(this.textBoxXmlFileName);
+            this.tabMiscellaneous.Controls.Add(this.groupBoxBackGroundAudio);
+            this.tabMiscellaneous.Controls.Add(this.buttonLogFileBrowse);
+            this.tabMiscellaneous.Controls.Add(this.textBoxLogFileName);
+            this.tabMiscellaneous.Controls.Add(this.label24);
+            this.tabMiscellaneous.Controls.Add(this.trackBarCpuLimit);
+            this.tabMiscellaneous.Location = new System.Drawing.Point(4, 22);
+            this.tabMiscellaneous.Name = "tabMiscellaneous";
+            this.tabMiscellaneous.Size = new System.Drawing.Size(695, 320);
+            this.tabMiscellaneous.TabIndex = 4;
+            this.tabMiscellaneous.Text = "Miscellaneous settings";
+            this.tabMiscellaneous.UseVisualStyleBackColor = true;
             // 
             // checkBoxPreserveCompleteInfo
             // 
@@ -1140,7 +1140,7 @@ namespace TelriZa.IxteNor.ServerDemo {
             // 
             this.groupBox13.Controls.Add(this.radioButtonNextSlide);
             this.groupBox13.Controls.Add(this.radioButtonNextStep);
-            this.groupBox13.Controls.Add(this.checkBoxAdvanveMouseClick);
+            this.groupBox13.Controls.Add(this.checkBoxAdvanceMouseClick);
             this.groupBox13.Location = new System.Drawing.Point(13, 9);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(249, 96);
@@ -1172,16 +1172,16 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.radioButtonNextStep.UseVisualStyleBackColor = true;
             this.radioButtonNextStep.CheckedChanged += new System.EventHandler(this.radioButtonNextStep_CheckedChanged);
             // 
-            // checkBoxAdvanveMouseClick
+            // checkBoxAdvanceMouseClick
             // 
-            this.checkBoxAdvanveMouseClick.AutoSize = true;
-            this.checkBoxAdvanveMouseClick.Location = new System.Drawing.Point(6, 19);
-            this.checkBoxAdvanveMouseClick.Name = "checkBoxAdvanveMouseClick";
-            this.checkBoxAdvanveMouseClick.Size = new System.Drawing.Size(126, 17);
-            this.checkBoxAdvanveMouseClick.TabIndex = 0;
-            this.checkBoxAdvanveMouseClick.Text = "On mouse click go to";
-            this.checkBoxAdvanveMouseClick.UseVisualStyleBackColor = true;
-            this.checkBoxAdvanveMouseClick.CheckedChanged += new System.EventHandler(this.checkBoxAdvanceMouseClick_CheckedChanged);
+            this.checkBoxAdvanceMouseClick.AutoSize = true;
+            this.checkBoxAdvanceMouseClick.Location = new System.Drawing.Point(6, 19);
+            this.checkBoxAdvanceMouseClick.Name = "checkBoxAdvanceMouseClick";
+            this.checkBoxAdvanceMouseClick.Size = new System.Drawing.Size(126, 17);
+            this.checkBoxAdvanceMouseClick.TabIndex = 0;
+            this.checkBoxAdvanceMouseClick.Text = "On mouse click go to";
+            this.checkBoxAdvanceMouseClick.UseVisualStyleBackColor = true;
+            this.checkBoxAdvanceMouseClick.CheckedChanged += new System.EventHandler(this.checkBoxAdvanceMouseClick_CheckedChanged);
             // 
             // tabMedia
             // 
@@ -2165,7 +2165,7 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.tabControl.Controls.Add(this.tabAppearance);
             this.tabControl.Controls.Add(this.tabMedia);
             this.tabControl.Controls.Add(this.tabNavigation);
-            this.tabControl.Controls.Add(this.tabMiscrellaneous);
+            this.tabControl.Controls.Add(this.tabMiscellaneous);
             this.tabControl.Controls.Add(this.tabPageThumbnails);
             this.tabControl.Controls.Add(this.tabPagePlugins);
             this.tabControl.Controls.Add(this.tabProtection);
@@ -2835,7 +2835,7 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.resetToolStripMenuItem,
             this.openToolStripMenuItem,
             this.saveToolStripMenuItem,
-            this.sAveAsToolStripMenuItem});
+            this.saveAsToolStripMenuItem});
             this.toolStripMenuSettings.Name = "toolStripMenuSettings";
             this.toolStripMenuSettings.Size = new System.Drawing.Size(58, 20);
             this.toolStripMenuSettings.Text = "Settings";
@@ -2861,12 +2861,12 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.saveToolStripMenuItem.Text = "Save";
             this.saveToolStripMenuItem.Click += new System.EventHandler(this.saveToolStripMenuItem_Click);
             // 
-            // sAveAsToolStripMenuItem
+            // saveAsToolStripMenuItem
             // 
-            this.sAveAsToolStripMenuItem.Name = "sAveAsToolStripMenuItem";
-            this.sAveAsToolStripMenuItem.Size = new System.Drawing.Size(135, 22);
-            this.sAveAsToolStripMenuItem.Text = "Save as...";
-            this.sAveAsToolStripMenuItem.Click += new System.EventHandler(this.saveAsToolStripMenuItem_Click);
+            this.saveAsToolStripMenuItem.Name = "saveAsToolStripMenuItem";
+            this.saveAsToolStripMenuItem.Size = new System.Drawing.Size(135, 22);
+            this.saveAsToolStripMenuItem.Text = "Save as...";
+            this.saveAsToolStripMenuItem.Click += new System.EventHandler(this.saveAsToolStripMenuItem_Click);
             // 
             // saveFileDialogSwf
             // 
@@ -2915,7 +2915,7 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.Controls.Add(this.statusStripSettings);
             this.Controls.Add(this.menuStripSettings);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.tabControlSourceGenearator);
+            this.Controls.Add(this.tabControlSourceGenerator);
             this.Controls.Add(this.tabControl);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MainMenuStrip = this.menuStripSettings;
@@ -2924,7 +2924,7 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ixteNorSDK Code Builder";
             this.Load += new System.EventHandler(this.MainForm_Load);
-            this.tabControlSourceGenearator.ResumeLayout(false);
+            this.tabControlSourceGenerator.ResumeLayout(false);
             this.Console.ResumeLayout(false);
             this.Console.PerformLayout();
             this.CSharp.ResumeLayout(false);
@@ -2937,8 +2937,8 @@ namespace TelriZa.IxteNor.ServerDemo {
             this.groupBoxConversionFormat.PerformLayout();
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
-            this.tabMiscrellaneous.ResumeLayout(false);
-            this.tabMiscrellaneous.PerformLayout();
+            this.tabMiscellaneous.ResumeLayout(false);
+            this.tabMiscellaneous.PerformLayout();
             this.groupBoxBackGroundAudio.ResumeLayout(false);
             this.groupBoxBackGroundAudio.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarCpuLimit)).EndInit();

@@ -22,7 +22,7 @@ namespace TelriZa.IxteNor.ServerDemo
     public partial class MainForm : Form
     {
         #region Controls
-        private TabControl tabControlSourceGenearator;
+        private TabControl tabControlSourceGenerator;
         private TabPage Console;
         private Button buttonExecute;
         private CheckBox checkBoxVerbose;
@@ -46,7 +46,7 @@ namespace TelriZa.IxteNor.ServerDemo
         private TextBox textBoxOutput;
         private Button buttonConvert;
         private GroupBox groupBoxConversionFormat;
-        private RadioButton radioButtonCompoudSlides;
+        private RadioButton radioButtonCompoundSlides;
         private RadioButton radioButtonStandaloneSlides;
         private RadioButton radioButtonSolidFlash;
         private RadioButton radioButtonThumbnails;
@@ -55,7 +55,7 @@ namespace TelriZa.IxteNor.ServerDemo
         private GroupBox groupBox1;
         private Label label5;
         private Button buttonBrowseOutput;
-        private TabPage tabMiscrellaneous;
+        private TabPage tabMiscellaneous;
         private CheckBox checkBoxPreserveCompleteInfo;
         private CheckBox checkBoxLogFile;
         private CheckBox checkBoxGenerateXml;
@@ -99,7 +99,7 @@ namespace TelriZa.IxteNor.ServerDemo
         private GroupBox groupBox13;
         private RadioButton radioButtonNextSlide;
         private RadioButton radioButtonNextStep;
-        private CheckBox checkBoxAdvanveMouseClick;
+        private CheckBox checkBoxAdvanceMouseClick;
         private TabPage tabMedia;
         private GroupBox groupBox4;
         private Label label18;
@@ -252,7 +252,7 @@ namespace TelriZa.IxteNor.ServerDemo
         private ToolStripMenuItem resetToolStripMenuItem;
         private ToolStripMenuItem openToolStripMenuItem;
         private ToolStripMenuItem saveToolStripMenuItem;
-        private ToolStripMenuItem sAveAsToolStripMenuItem;
+        private ToolStripMenuItem saveAsToolStripMenuItem;
         private SaveFileDialog saveFileDialogSwf;
         private SaveFileDialog saveFileDialogXml;
         private SaveFileDialog saveFileDialogLog;
@@ -320,7 +320,7 @@ namespace TelriZa.IxteNor.ServerDemo
                 this._converter.PlayersSkins.Add(playerSkin);
                 this.comboBoxPlayerSkin.Items.Add(skin.Name);
             }
-            for (int version = this._converter.CodeGenerator.MinSwfVersion; version <= Constants.MAX_SFW_VERSION; version++)
+            for (int version = this._converter.CodeGenerator.MinSwfVersion; version <= Constants.MAX_SWF_VERSION; version++)
                 this.comboBoxFlashVersion.Items.Add(version.ToString());
             for (int i = 0; i < Constants.ScreenResWidth.Length; i++)
                 this.comboBoxScreenResolution.Items.Add(string.Format("{0} x {1}", Constants.ScreenResWidth[i], Constants.ScreenResHeight[i]));
@@ -398,7 +398,7 @@ namespace TelriZa.IxteNor.ServerDemo
             this.checkBoxRasterize.Checked = media.RasterizeChartsAndGraphs;
             this.checkBoxAdvancedSmartArtProcessing.Checked = media.AdvancedSmartArtProcessing;
 
-            this.checkBoxAdvanveMouseClick.Checked = navigation.AdvanceOnMouseClick;
+            this.checkBoxAdvanceMouseClick.Checked = navigation.AdvanceOnMouseClick;
             this.radioButtonNextSlide.Checked = navigation.AdvanceType == MouseClickAdvanceType.MCAT_NEXT_SLIDE;
             this.radioButtonNextStep.Checked = navigation.AdvanceType == MouseClickAdvanceType.MCAT_NEXT_STEP;
             this.checkBoxEnableKeyboardNavigation.Checked = navigation.KeyboardEnabled;
@@ -506,8 +506,8 @@ namespace TelriZa.IxteNor.ServerDemo
             this.checkBoxExportAudioSeparate.Enabled = this.checkBoxExportAudio.Checked;
             this.checkBoxExportVideoSeparate.Enabled = this.checkBoxExportVideo.Checked;
             this.checkBoxExportMoviesSeparate.Enabled = this.checkBoxExportMovies.Checked;
-            this.radioButtonNextSlide.Enabled = this.checkBoxAdvanveMouseClick.Checked;
-            this.radioButtonNextStep.Enabled = this.checkBoxAdvanveMouseClick.Checked;
+            this.radioButtonNextSlide.Enabled = this.checkBoxAdvanceMouseClick.Checked;
+            this.radioButtonNextStep.Enabled = this.checkBoxAdvanceMouseClick.Checked;
             this.comboBoxHyperlinksTargets.Enabled = this.checkBoxEnableHyperlinks.Checked;
             this.buttonKeysLoad.Enabled = this.checkBoxEnableKeyboardNavigation.Checked;
             this.buttonKeysSave.Enabled = this.checkBoxEnableKeyboardNavigation.Checked;
@@ -585,9 +585,9 @@ namespace TelriZa.IxteNor.ServerDemo
             }
         }
 
-        private void tabControlSourceGenearator_SelectedIndexChanged(object sender, EventArgs e)
+        private void tabControlSourceGenerator_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this._converter.CodeGenerator.Language = (LanguageEnum)this.tabControlSourceGenearator.SelectedIndex;
+            this._converter.CodeGenerator.Language = (LanguageEnum)this.tabControlSourceGenerator.SelectedIndex;
             this.UpdateCode();
         }
 
@@ -723,9 +723,9 @@ namespace TelriZa.IxteNor.ServerDemo
             SetProcess(this.radioButtonSolidFlash, () => this._converter.Mode = Mode.Solid);
         }
 
-        private void radioButtonCompoud_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonCompound_CheckedChanged(object sender, EventArgs e)
         {
-            SetProcess(this.radioButtonCompoudSlides, () => this._converter.Mode = Mode.Compound);
+            SetProcess(this.radioButtonCompoundSlides, () => this._converter.Mode = Mode.Compound);
         }
 
         private void radioButtonStandaloneFlashSlides_CheckedChanged(object sender, EventArgs e)
@@ -1059,7 +1059,7 @@ namespace TelriZa.IxteNor.ServerDemo
         #region Navigation & Playback
         private void checkBoxAdvanceMouseClick_CheckedChanged(object sender, EventArgs e)
         {
-            Apply(() => this.Settings.Navigation.AdvanceOnMouseClick = this.checkBoxAdvanveMouseClick.Checked);
+            Apply(() => this.Settings.Navigation.AdvanceOnMouseClick = this.checkBoxAdvanceMouseClick.Checked);
         }
 
         private void radioButtonNextSlide_CheckedChanged(object sender, EventArgs e)

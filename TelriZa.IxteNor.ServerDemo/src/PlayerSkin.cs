@@ -17,7 +17,7 @@ namespace TelriZa.IxteNor.ServerDemo
 		}
 
 		/// <summary>
-		/// Flash player version the skin needs, presumably compared against MAX_SFW_VERSION.
+		/// Flash player version the skin needs.
 		/// </summary>
 		public int SwfVersion
 		{

@@ -7,7 +7,7 @@ namespace TelriZa.IxteNor.ServerDemo
     {
         private string _title;
         private string _backgroundAudioSource;
-        private bool _backgroundAudioLopp;
+        private bool _backgroundAudioLoop;
         private float _width;
         private float _height;
         private string _xmlContentFile;
@@ -24,10 +24,10 @@ namespace TelriZa.IxteNor.ServerDemo
             set { _backgroundAudioSource = value; }
         }
 
-        public bool BackgroundAudioLopp
+        public bool BackgroundAudioLoop
         {
-            get { return _backgroundAudioLopp; }
-            set { _backgroundAudioLopp = value; }
+            get { return _backgroundAudioLoop; }
+            set { _backgroundAudioLoop = value; }
         }
 
         public float Width

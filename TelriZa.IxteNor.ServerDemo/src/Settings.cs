@@ -11,7 +11,7 @@ namespace TelriZa.IxteNor.ServerDemo
     #region Parameter class
     /// <summary>
     /// Value falls back to Default while empty, so setting Value to "" restores the default.
-    /// IsMofified is never set to true.
+    /// IsModified is never set to true.
     /// </summary>
     public class Parameter
     {
@@ -19,7 +19,7 @@ namespace TelriZa.IxteNor.ServerDemo
         {
             this._value = "";
             this._default = "";
-            this._isMofified = false;
+            this._isModified = false;
             this._parent = "";
             this._type = ParamType.Unknown;
         }
@@ -40,10 +40,10 @@ namespace TelriZa.IxteNor.ServerDemo
             get { return _default; }
             set { _default = value; }
         }
-        bool _isMofified;
-        public bool IsMofified
+        bool _isModified;
+        public bool IsModified
         {
-            get { return this._isMofified; }
+            get { return this._isModified; }
         }
         private string _parent;
         public string Parent

@@ -17,7 +17,7 @@ namespace TelriZa.IxteNor.ServerDemo
             public const string restrictedDomain = "restrictedDomain";
 
             /// <summary>
-            /// Version values are capped by MAX_SFW_VERSION.
+            /// Version values are capped by MAX_SWF_VERSION.
             /// </summary>
             public const string swfVersion = "swfVersion";
             public const string disablePrinting = "disablePrinting";

@@ -202,7 +202,7 @@ namespace TelriZa.IxteNor.ServerDemo
         {
             DefaultPresentationSettings.Title = CurrentConverter.Presentation.Title;
             DefaultPresentationSettings.BackgroundAudioSource = CurrentConverter.Presentation.BackgroundAudio.SourceFile;
-            DefaultPresentationSettings.BackgroundAudioLopp = CurrentConverter.Presentation.BackgroundAudio.LoopAudio;
+            DefaultPresentationSettings.BackgroundAudioLoop = CurrentConverter.Presentation.BackgroundAudio.LoopAudio;
             DefaultPresentationSettings.Width = CurrentConverter.Presentation.Width;
             DefaultPresentationSettings.Height = CurrentConverter.Presentation.Height;
             DefaultPresentationSettings.XmlContentFile = CurrentConverter.Presentation.XmlContentFile;
@@ -359,7 +359,7 @@ namespace TelriZa.IxteNor.ServerDemo
                     CurrentConverter.Presentation.BackgroundAudio.SourceFile);
 
                 Keys[KeyName.background_audio_loop].IsDefault = CurrentConverter.Presentation.BackgroundAudio.LoopAudio ==
-                                                                DefaultPresentationSettings.BackgroundAudioLopp;
+                                                                DefaultPresentationSettings.BackgroundAudioLoop;
                 SetValue(KeyName.background_audio_loop, CurrentConverter.Presentation.BackgroundAudio.LoopAudio ? "on" : "off",
                     CurrentConverter.Presentation.BackgroundAudio.LoopAudio);
 
