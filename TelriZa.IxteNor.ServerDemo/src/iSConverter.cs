@@ -122,7 +122,7 @@ namespace TelriZa.IxteNor.ServerDemo
                     Environment.Exit(-1);
                 }
                 else
-                    this.ixteNorEventRecieved(this._iSConverter.LastErrorDescription);
+                    this.ixteNorEventReceived(this._iSConverter.LastErrorDescription);
             }
         }
         /// <summary>
@@ -158,7 +158,7 @@ namespace TelriZa.IxteNor.ServerDemo
             {
                 // Inside this catch, _iSConverter is already set because the property getter
                 // created it before OpenPresentation could throw.
-                this.ixteNorEventRecieved(this._iSConverter.LastErrorDescription);
+                this.ixteNorEventReceived(this._iSConverter.LastErrorDescription);
                 Messages.ShowError(this._iSConverter.LastErrorDescription, Constants.Messages.CANT_OPEN_PRESENTATION);
             }
             return result;
@@ -172,7 +172,7 @@ namespace TelriZa.IxteNor.ServerDemo
             }
             catch (Exception)
             {
-                this.ixteNorEventRecieved(this._iSConverter.LastErrorDescription);
+                this.ixteNorEventReceived(this._iSConverter.LastErrorDescription);
             }
         }
         /// <summary>
@@ -219,7 +219,7 @@ namespace TelriZa.IxteNor.ServerDemo
                 // Listeners get ConversionError first, then the SDK error text as a
                 // FlashSpringEvent.
                 this.RaiseConversionError();
-                this.ixteNorEventRecieved(this._iSConverter.LastErrorDescription);
+                this.ixteNorEventReceived(this._iSConverter.LastErrorDescription);
             }
         }
         /// <summary>
@@ -565,7 +565,7 @@ namespace TelriZa.IxteNor.ServerDemo
         public event EventHandler<SingleEventArgs<string>> FlashSpringEvent;
         public event EventHandler<SingleEventArgs<double>> FlashSpringSlideProgress;
         public event EventHandler<SingleEventArgs<double>> FlashSpringItemProgress;
-        private void ixteNorEventRecieved(string eventName)
+        private void ixteNorEventReceived(string eventName)
         {
             if (this.FlashSpringEvent != null)
                 this.FlashSpringEvent(this, new SingleEventArgs<string>(eventName));
@@ -662,61 +662,61 @@ namespace TelriZa.IxteNor.ServerDemo
         }
         private void is_OnFinishProcessingVideo()
         {
-            this.ixteNorEventRecieved("Video processing finished");
+            this.ixteNorEventReceived("Video processing finished");
         }
         private void is_OnVideoProgressChanged(double progress)
         {
-            ixteNorEventRecieved("Video processing progress " + (int)(progress * 100) + "%");
+            ixteNorEventReceived("Video processing progress " + (int)(progress * 100) + "%");
         }
         private void is_OnStartProcessingVideo()
         {
-            this.ixteNorEventRecieved("Video processing started");
+            this.ixteNorEventReceived("Video processing started");
         }
         private void is_OnSlideProgressChanged(int slideIndex, int totalSlides)
         {
             // The SDK slide index is shown 1-based, but the 0-based value is what goes on to the
             // progress event.
-            ixteNorEventRecieved("Processing slide " + (slideIndex + 1) + " / " + totalSlides);
+            ixteNorEventReceived("Processing slide " + (slideIndex + 1) + " / " + totalSlides);
             this.OnSlideProgress(slideIndex, totalSlides);
         }
         private void is_OnSlideItemProgressChanged(int slideItemIndex, int totalSlideItems)
         {
-            ixteNorEventRecieved("  Processing slide item " + (slideItemIndex + 1) + " / " + totalSlideItems);
+            ixteNorEventReceived("  Processing slide item " + (slideItemIndex + 1) + " / " + totalSlideItems);
             this.OnItemProgress(slideItemIndex, totalSlideItems);
         }
         private void is_OnFinishSwfWriting()
         {
-            ixteNorEventRecieved("SWF file writing finished");
+            ixteNorEventReceived("SWF file writing finished");
         }
         private void is_OnStartSwfWriting(string filePath)
         {
-            this.ixteNorEventRecieved("SWF file writing started");
+            this.ixteNorEventReceived("SWF file writing started");
         }
         private void is_OnFinishCollectingData()
         {
-            ixteNorEventRecieved("Data collecting finished");
+            ixteNorEventReceived("Data collecting finished");
         }
         private void is_OnStartCollectingData()
         {
-            this.ixteNorEventRecieved("Data collecting started");
+            this.ixteNorEventReceived("Data collecting started");
         }
         private void is_OnStartProcessingData()
         {
-            this.ixteNorEventRecieved("Data processing started");
+            this.ixteNorEventReceived("Data processing started");
         }
         private void is_OnFinishProcessingData()
         {
-            this.ixteNorEventRecieved("Data processing finished");
+            this.ixteNorEventReceived("Data processing finished");
         }
         private void is_OnFinishConversion()
         {
             //Set full progress, since not all events are fired
             this.OnSlideProgress(100, 100);
-            ixteNorEventRecieved("Conversion finished");
+            ixteNorEventReceived("Conversion finished");
         }
         private void is_OnStartConversion()
         {
-            this.ixteNorEventRecieved("Conversion started");
+            this.ixteNorEventReceived("Conversion started");
         }
         
         #endregion

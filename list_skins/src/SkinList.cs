@@ -9,8 +9,8 @@ namespace list_skins {
             try {
                 // Creating the COM converter fails when the converter is not installed or
                 // registered; the catch below prints that message instead of crashing.
-                ixteNor.PresentationConverter converter
-                    = new ixteNor.PresentationConverterClass();
+                PresentationConverter converter
+                    = new PresentationConverterClass();
                 foreach (Skin skin in converter.Skins) {
                     Console.WriteLine("Skin \tname: \"" + skin.Name +
                         "\", id: \"" + skin.Id

@@ -135,7 +135,7 @@ namespace TelriZa.IxteNor.ServerDemo.SourceGenerators
     }
 
     /// <summary>
-    /// Represents owner (spesial command line param) of key, e.g. "begin_time" may be owned by "conversion" or "thumbnails".  
+    /// Represents owner (special command line param) of key, e.g. "begin_time" may be owned by "conversion" or "thumbnails".  
     /// </summary>
     public enum KeyOwner
     {
